@@ -9,13 +9,41 @@ namespace Zallatix.Mobile.Core
 {
 	public static class CoreSettings
 	{
+		public static readonly int GoogleAnalyticsDispatchPeriod = 1;
+
+		private static string apiServer = "http://203.0.113.10";
+		private static string youTubeApiServer = "https://www.googleapis.com";
+		private static string cacheFileName = "cache.sdf";
+
 		/// <summary>
 		/// All API requests go to this base address.
 		/// </summary>
-		public static readonly string ApiServer = "http://203.0.113.10";
-		public static readonly int GoogleAnalyticsDispatchPeriod = 1;
+		public static string ApiServer
+		{
+			get
+			{
+				return apiServer;
+			}
+			set
+			{
+				apiServer = value;
+			}
+		}
 
-		private static string cacheFileName = "cache.sdf";
+		/// <summary>
+		/// Base address of the video search service.
+		/// </summary>
+		public static string YouTubeApiServer
+		{
+			get
+			{
+				return youTubeApiServer;
+			}
+			set
+			{
+				youTubeApiServer = value;
+			}
+		}
 
 		public static string CacheFileName 
 		{ 

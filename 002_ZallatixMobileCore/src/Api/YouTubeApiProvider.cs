@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Zallatix.Mobile.Core.Exceptions;
 using Zallatix.Mobile.Core.Extensions;
 using Zallatix.Mobile.Core.Json.Models;
 using Zallatix.Mobile.Core.Providers;
@@ -94,7 +93,7 @@ namespace Zallatix.Mobile.Core.Api
 				queryParams.Add("publishedBefore", dateTime);
 			}
 			var queryString = String.Join("&", queryParams.Select(pair => String.Format("{0}={1}", pair.Key, pair.Value)).ToArray());
-			var url = $"https://www.googleapis.com/youtube/v3/search?{queryString}";
+			var url = $"{CoreSettings.YouTubeApiServer}/youtube/v3/search?{queryString}";
 			var apiResponse = await HttpClient.GetObjectAsync<JsonYouTubeSearchResponse>(url);
 			var videos = new List<Video>();
 			if (apiResponse != null && apiResponse.Items != null)
