@@ -11,7 +11,8 @@ namespace Zallatix.Mobile.Core
 
             var parts = url.Split('/');
 
-            for (var i = 0; i < parts.Length; i++)
+            // parts[0] is empty and parts[1] is the host, whose ":port" must stay as it is.
+            for (var i = 2; i < parts.Length; i++)
             {
                 parts[i] = WebUtility.UrlEncode(parts[i]);
             }

@@ -37,7 +37,7 @@ namespace Zallatix.Tests
 
 		[Theory]
 		[InlineData("http://127.0.0.1/blog/un título/", "http://127.0.0.1/blog/un+t%C3%ADtulo/")]
-		[InlineData("http://127.0.0.1/a b?c=d&e", "http://127.0.0.1/a+b%3Fc%3Dd%26e")]
+		[InlineData("http://127.0.0.1:8080/a b?c=d&e", "http://127.0.0.1:8080/a+b%3Fc%3Dd%26e")]
 		public void EncodePartial_EncodesEachPathPart(string url, string expected)
 		{
 			Assert.Equal(expected, url.EncodePartial());
