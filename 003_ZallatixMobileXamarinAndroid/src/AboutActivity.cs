@@ -12,8 +12,8 @@ using Android.Support.V4.App;
 using Google.Analytics.Tracking;
 
 using Zallatix.Mobile.Core;
-using Zallatix.Mobile.Core.DataHelper;
-using Zallatix.Mobile.Core.CoreSettings;
+using Zallatix.Mobile.XamarinAndroid.Helpers;
+using static Zallatix.Mobile.Core.CoreSettings;
 
 namespace Zallatix.Mobile.XamarinAndroid
 {
@@ -33,7 +33,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 			int currentTheme = SettingsProvider.GetValue ("Android.Theme", ZallatixApplication.Themes.LightTheme);
 			this.SetTheme (currentTheme);
 
-			SetContentView (Resource.Layout.activity_about);
+			SetContentView (Resource.Layout.activity_AboutActivity);
 			ChangeTextFonts ();
 			ActionBar.SetDisplayHomeAsUpEnabled(true);
 
@@ -80,7 +80,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 			authorMotoTextView.Typeface = ApplicationFonts.robotoLight;
 
 			contactMe.Typeface = ApplicationFonts.robotoLight;
-			contactMe.SetTextColor (Color.ParseColor(Resources.GetString (Resource.Color.primary)));
+			contactMe.SetTextColor (Color.ParseColor(Resources.GetString (Resource.Color.app_primary_color)));
 			// The handlers are added only here, once per OnCreate, so a row never gets a second
 			// handler.
 			contactMe.Click += OnContactClick;
@@ -89,7 +89,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 			advertisingDescriptionTextView.Typeface = ApplicationFonts.robotoLight;
 
 			advertisingWithMe.Typeface = ApplicationFonts.robotoLight;
-			advertisingWithMe.SetTextColor (Color.ParseColor(Resources.GetString (Resource.Color.primary)));
+			advertisingWithMe.SetTextColor (Color.ParseColor(Resources.GetString (Resource.Color.app_primary_color)));
 			advertisingWithMe.Click += OnAdvertisingClick;
 			poweredByZallatix.Typeface = ApplicationFonts.robotoMedium;
 		}

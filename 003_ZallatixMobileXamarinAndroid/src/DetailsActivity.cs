@@ -8,7 +8,7 @@ using Android.Support.V4.Widget;
 using Android.Views;
 using Android.Widget;
 using Zallatix.Mobile.Core;
-using EightsInc.AndroidStaggeredGrid;
+using Torretia.Grid;
 using NavUtils = Android.Support.V4.App.NavUtils;
 using System.Collections.Generic;
 using Zallatix.Mobile.Core.Providers;
@@ -21,8 +21,8 @@ using Android.Graphics;
 using System.IO;
 using Java.IO;
 using System.Text;
-using Zallatix.Mobile.Core.CoreSettings;
-using Zallatix.Mobile.Core.Helpers;
+using static Zallatix.Mobile.Core.CoreSettings;
+using Zallatix.Mobile.XamarinAndroid.Helpers;
 using Android.Provider;
 
 namespace Zallatix.Mobile.XamarinAndroid
@@ -55,7 +55,7 @@ namespace Zallatix.Mobile.XamarinAndroid
             {
                 if (this.headerArticleAlert == null)
                 {
-                    this.headerArticleAlert = FindViewById(Resource.Id.alert_container);
+                    this.headerArticleAlert = FindViewById(Resource.Id.details_activity_header_article_alert);
                 }
                 return this.headerArticleAlert;
             }
@@ -72,7 +72,7 @@ namespace Zallatix.Mobile.XamarinAndroid
             {
                 if (this.headerNetworkAlert == null)
                 {
-                    this.headerNetworkAlert = FindViewById(Resource.Id.network_alert_container);
+                    this.headerNetworkAlert = FindViewById(Resource.Id.details_activity_header_network_alert);
 
                     if (currentTheme == Resource.Style.Theme_Zallatix_Light)
                     {
@@ -81,7 +81,7 @@ namespace Zallatix.Mobile.XamarinAndroid
                     else {
                         this.headerNetworkAlert.SetBackgroundResource(Resource.Color.dark_theme_color_primary_dark);
                     }
-                    this.headerNetworkAlert.FindViewById<TextView>(Resource.Id.alert_text).Typeface = ApplicationFonts.robotoLight;
+                    this.headerNetworkAlert.FindViewById<TextView>(Resource.Id.network_alert_text).Typeface = ApplicationFonts.robotoLight;
                 }
                 return this.headerNetworkAlert;
             }
@@ -116,8 +116,9 @@ namespace Zallatix.Mobile.XamarinAndroid
         #region Lifecycle
         /// <summary>
         /// The order matters here: the theme must be set before SetContentView so the inflated
-        /// views pick it up, and the events must be subscribed before LoadSection so the list
-        /// refresh from the data helper is not missed.
+        /// views pick it up, and the events must be subscribed before the details pages load.
+        /// The pager shows the section's details copy, which LoadSection fills at once from the
+        /// list already shown, so the tapped article is there before the pager is set up.
         /// </summary>
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -129,7 +130,7 @@ namespace Zallatix.Mobile.XamarinAndroid
             currentFontSize = CoreSettings.SettingsProvider.GetValue("pref_key_article_details_font_size", "0");
             this.SetTheme(currentTheme);
 
-            this.SetContentView(Resource.Layout.activity_details);
+            this.SetContentView(Resource.Layout.activity_DetailsActivity);
 
             this.currentArticleId = this.Intent.GetStringExtra("ArticleId");
             this.currentPermalink = this.Intent.GetStringExtra("Permalink");
@@ -143,7 +144,7 @@ namespace Zallatix.Mobile.XamarinAndroid
             {
                 this.Title = Resources.GetString(Resource.String.itemNone);
                 this.section = ZallatixApplication.DataHelper.singleArticleHash;
-                ZallatixApplication.DataHelper.GetListFromSection(this.section).Clear();
+                ZallatixApplication.DataHelper.GetListFromSection(this.section, true).Clear();
             }
             else {
                 this.Title = this.section;
@@ -160,21 +161,21 @@ namespace Zallatix.Mobile.XamarinAndroid
 
             this.SuscribeEvents();
 
-            ZallatixApplication.DataHelper.LoadSection(this.section, false);
-            this.ArticleList = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section);
+            ZallatixApplication.DataHelper.LoadSection(this.section, false, true);
+            this.ArticleList = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section, true);
 
             // Falls back to 0 when the id is empty or not in the list.
             this.Position = this.FindPosition();
 
             this.detailsActivityFooter = FindViewById<LinearLayout>(Resource.Id.details_activity_footer);
 
-            this.detailsViewPager = FindViewById<ViewPager>(Resource.Id.details_view_pager);
+            this.detailsViewPager = FindViewById<ViewPager>(Resource.Id.details_activity_view_pager);
 
             this.viewPagerAdapter = new DetailsViewPagerAdapter(this.SupportFragmentManager, this);
             this.detailsViewPager.Adapter = viewPagerAdapter;
             this.detailsViewPager.SetOnPageChangeListener(new ViewPagerOnPageChangeListener(this));
 
-            this.detailsListView = FindViewById<ListView>(Resource.Id.details_list_view);
+            this.detailsListView = FindViewById<ListView>(Resource.Id.details_activity_list_view);
 
             // When opened from the list, the article is already loaded and only the position is
             // needed. Only position 0 is marked here, because the page-change listener does not
@@ -366,7 +367,7 @@ namespace Zallatix.Mobile.XamarinAndroid
             // single-article fetch has not returned yet.
             if (this.ArticleList.Count.Equals(0))
             {
-                this.ArticleList = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section);
+                this.ArticleList = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section, true);
             }
         }
 
@@ -389,7 +390,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
             this.RunOnUiThread(() =>
             {
-                this.ArticleList = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section);
+                this.ArticleList = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section, true);
                 this.detailsViewPager.Adapter.NotifyDataSetChanged();
 
                 if (this.detailsListView != null)
@@ -400,9 +401,9 @@ namespace Zallatix.Mobile.XamarinAndroid
                 if (args.NetworkConection == false && args.ContinuesLoading == false)
                 {
                     var builder = new AlertDialog.Builder(this);
-                    builder.SetTitle(Resource.String.noNetworkDialogTitle);
-                    builder.SetMessage(Resource.String.noNetworkDialogMessage);
-                    builder.SetPositiveButton(Resource.String.noNetworkDialogPositiveButton, (sender2, args2) => { });
+                    builder.SetTitle(Resource.String.dialog_network_conection_title);
+                    builder.SetMessage(Resource.String.dialog_network_conection_description);
+                    builder.SetPositiveButton(Resource.String.dialog_network_conection_positive_button, (sender2, args2) => { });
                     builder.Create().Show();
                 }
             });
@@ -534,7 +535,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
             this.adView = new AdView(this);
             this.adView.AdSize = AdSize.SmartBanner;
-            this.adView.AdUnitId = Resources.GetString(Resource.String.adUnitIdRelease);
+            this.adView.AdUnitId = Resources.GetString(Resource.String.adUnitID);
             this.adView.AdListener = new AdViewListener(this.detailsActivityFooter);
 
             this.detailsActivityFooter.AddView(this.adView);
@@ -562,7 +563,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
         public void OnActionSaveClick(int position, bool isSaved)
         {
-            var articles = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section);
+            var articles = ZallatixApplication.DataHelper.GetArticleListFromSection(this.section, true);
             // The position is checked against the data helper's list, and the same index is then
             // assumed to be valid in ArticleList.
             if (position < articles.Count)

@@ -56,7 +56,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 				Article item = this.activity.ArticleList[position];
 				// Recycled rows reuse the holder kept in Tag and only rebind data.
 				if (convertView == null) {
-					view = (activity).LayoutInflater.Inflate(Resource.Layout.ListViewRow_ArticleNoFeatured, parent, false);
+					view = (activity).LayoutInflater.Inflate(Resource.Layout.item_ArticleNoFeatured, parent, false);
 					holder = new ArticleNoFeaturedViewHolder();
 					holder.Initialize(view);
 					holder.BindData(item);

@@ -9,8 +9,8 @@ using Android.OS;
 using Android.Views;
 
 using Zallatix.Mobile.Core;
-using Zallatix.Mobile.Core.DataHelper;
-using Zallatix.Mobile.Core.CoreSettings;
+using Zallatix.Mobile.XamarinAndroid.Helpers;
+using static Zallatix.Mobile.Core.CoreSettings;
 using Zallatix.Mobile.Core.XamarinAndroid.Activities;
 
 namespace Zallatix.Mobile.XamarinAndroid
@@ -56,13 +56,13 @@ namespace Zallatix.Mobile.XamarinAndroid
 			// The adapter shares this section list, so changes to it show up after the next
 			// redraw.
 			this.NavigationDrawerSections = ZallatixApplication.DataHelper.Sections;
-			NavigationDrawerLayout = FindViewById<DrawerLayout> (Resource.Id.drawer_layout);
+			NavigationDrawerLayout = FindViewById<DrawerLayout> (Resource.Id.sections_drawer_layout);
 
-			NavigationDrawerList = FindViewById<ListView> (Resource.Id.navigation_drawer);
+			NavigationDrawerList = FindViewById<ListView> (Resource.Id.sections_drawer_list);
 
 			ActionBarDrawerToggle = new ActionBarDrawerToggle (this, 
 				NavigationDrawerLayout, 
-				Resource.Drawable.ic_drawer, 
+				Resource.Drawable.ic_navigation_drawer, 
 				Resource.String.drawer_open, 
 				Resource.String.drawer_close);
 

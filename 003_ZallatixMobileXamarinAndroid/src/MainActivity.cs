@@ -13,8 +13,8 @@ using Zallatix.Mobile.Core;
 
 using String = Java.Lang.String;
 using Zallatix.Mobile.Core.Providers;
-using Zallatix.Mobile.Core.CoreSettings;
-using Zallatix.Mobile.Core.Helpers;
+using static Zallatix.Mobile.Core.CoreSettings;
+using Zallatix.Mobile.XamarinAndroid.Helpers;
 using Android.Support.V4.App;
 using Android.Telephony;
 using Android.Gms.Ads;
@@ -50,7 +50,7 @@ namespace Zallatix.Mobile.XamarinAndroid
             currentTheme = CoreSettings.SettingsProvider.GetValue("Android.Theme", ZallatixApplication.Themes.LightTheme);
 
             this.SetTheme(this.currentTheme);
-            this.SetContentView(Resource.Layout.MainActivity);
+            this.SetContentView(Resource.Layout.activity_MainActivity);
 
             if (this.currentSection == null)
             {
@@ -88,7 +88,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
             var adView = new AdView(this);
             adView.AdSize = AdSize.SmartBanner;
-            adView.AdUnitId = Resources.GetString(Resource.String.adUnitIdRelease);
+            adView.AdUnitId = Resources.GetString(Resource.String.adUnitID);
             adView.AdListener = new AdViewListener(mainActivityFooter);
 
             mainActivityFooter.AddView(adView);
@@ -113,10 +113,10 @@ namespace Zallatix.Mobile.XamarinAndroid
                 CoreSettings.SettingsProvider.SaveValue("first_Run", false);
 
                 AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                builder.SetTitle(Resource.String.notificationDialogTitle);
-                string message = this.Resources.GetString(Resource.String.notificationDialogSubTitle) + " " + this.Resources.GetString(Resource.String.appName) + "?";
+                builder.SetTitle(Resource.String.dialog_notifications_title);
+                string message = this.Resources.GetString(Resource.String.dialog_notifications_description) + " " + this.Resources.GetString(Resource.String.appName) + "?";
                 builder.SetMessage(message);
-                builder.SetPositiveButton(Resource.String.notificationDialogPositiveButton, (sender, args) =>
+                builder.SetPositiveButton(Resource.String.dialog_notifications_positive_button, (sender, args) =>
                 {
                     CoreSettings.SettingsProvider.SaveValue("pref_key_notifications_switch_show", true);
                     var store = "blog-" + this.Resources.GetString(Resource.String.fullNameBlog);
@@ -124,7 +124,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
                     ZallatixApplication.SendEvent("Settings", "Notifications_Show", "True");
                 });
-                builder.SetNegativeButton(Resource.String.notificationDialogNegativeButton, (sender, args) =>
+                builder.SetNegativeButton(Resource.String.dialog_notifications_negative_button, (sender, args) =>
                 {
                     CoreSettings.SettingsProvider.SaveValue("pref_key_notifications_switch_show", false);
 
@@ -169,7 +169,7 @@ namespace Zallatix.Mobile.XamarinAndroid
         #region ActionBar Menu Options
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
-            this.MenuInflater.Inflate(Resource.Menu.main, menu);
+            this.MenuInflater.Inflate(Resource.Menu.activity_MainActivity, menu);
 
             // Set up search view
             SearchManager searchManager = (SearchManager)this.GetSystemService(Context.SearchService);
@@ -191,7 +191,7 @@ namespace Zallatix.Mobile.XamarinAndroid
                 }
             }
 
-            this.ActionBar.SetIcon(Resource.GetResourceByName(this.GetString(Resource.String.fullNameBlog)));
+            this.ActionBar.SetIcon(Resource.GetResourceByName(this.GetString(Resource.String.menuIcon)));
 
             return true;
         }
@@ -266,7 +266,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
                 fragment.Arguments = bundle;
 
-                transaction.Replace(Resource.Id.fragment_container, fragment);
+                transaction.Replace(Resource.Id.main_activity_frame, fragment);
                 this.UnsubscribeEvents();
                 transaction.CommitAllowingStateLoss();
             }

@@ -8,7 +8,7 @@ using Android.Widget;
 using Android.Views;
 
 using Zallatix.Mobile.Core;
-using Zallatix.Mobile.Core.CoreSettings;
+using static Zallatix.Mobile.Core.CoreSettings;
 
 namespace Zallatix.Mobile.XamarinAndroid
 {
@@ -49,14 +49,14 @@ namespace Zallatix.Mobile.XamarinAndroid
 
 			// A new row is inflated every time and convertView is ignored, so no row keeps styling
 			// from an earlier item.
-			View v = activity.LayoutInflater.Inflate (Resource.Layout.row_navigation_drawer_selector, parent, false);
-			LinearLayout verticalLinearLayout = v.FindViewById<LinearLayout> (Resource.Id.vertical_linear_layout);
-			TextView titleTextView = v.FindViewById<TextView> (Resource.Id.title_text_view);
-			LinearLayout horizontalSeparator = v.FindViewById<LinearLayout> (Resource.Id.horizontal_separator);
+			View v = activity.LayoutInflater.Inflate (Resource.Layout.item_navigation_drawer, parent, false);
+			LinearLayout verticalLinearLayout = v.FindViewById<LinearLayout> (Resource.Id.navigation_drawer_item);
+			TextView titleTextView = v.FindViewById<TextView> (Resource.Id.navigation_drawer_text);
+			LinearLayout horizontalSeparator = v.FindViewById<LinearLayout> (Resource.Id.navigation_drawer_separator);
 
 			if (currentItem.Equals (this.currentSection)) {
 				titleTextView.Typeface = ApplicationFonts.robotoMedium;
-				titleTextView.SetTextColor (Color.ParseColor (activity.GetString(Resource.Color.primary)));
+				titleTextView.SetTextColor (Color.ParseColor (activity.GetString(Resource.Color.app_primary_color)));
 			} else {
 				titleTextView.Typeface = ApplicationFonts.robotoRegular;
 			}

@@ -791,6 +791,18 @@ namespace Zallatix.Mobile.XamarinAndroid {
             // aapt resource value: 0x7f0a0025
             public const int white = 2131361829;
             
+            // aapt resource value: 0x7f0a002f
+            public const int background_dark = 2131361839;
+            
+            // aapt resource value: 0x7f0a0030
+            public const int dark_theme_color_primary_dark = 2131361840;
+            
+            // aapt resource value: 0x7f0a0031
+            public const int light_alert = 2131361841;
+            
+            // aapt resource value: 0x7f0a0032
+            public const int light_toolbar = 2131361842;
+            
             static Color() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -1379,6 +1391,12 @@ namespace Zallatix.Mobile.XamarinAndroid {
             // aapt resource value: 0x7f0200a6
             public const int shadow_navigation_drawer_white = 2130837670;
             
+            // aapt resource value: 0x7f0200a7
+            public const int drawer_shadow = 2130837671;
+            
+            // aapt resource value: 0x7f0200a8
+            public const int drawer_shadow_dark = 2130837672;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -1870,6 +1888,39 @@ namespace Zallatix.Mobile.XamarinAndroid {
             
             // aapt resource value: 0x7f0d0025
             public const int wrap_content = 2131558437;
+            
+            // aapt resource value: 0x7f0d00a0
+            public const int about_description_text_view = 2131558560;
+            
+            // aapt resource value: 0x7f0d00a1
+            public const int about_title_text_view = 2131558561;
+            
+            // aapt resource value: 0x7f0d00a2
+            public const int action_refresh = 2131558562;
+            
+            // aapt resource value: 0x7f0d00a3
+            public const int advertising_description_text_view = 2131558563;
+            
+            // aapt resource value: 0x7f0d00a4
+            public const int advertising_title_text_view = 2131558564;
+            
+            // aapt resource value: 0x7f0d00a5
+            public const int advertising_with_you_text_view = 2131558565;
+            
+            // aapt resource value: 0x7f0d00a6
+            public const int authorTextView = 2131558566;
+            
+            // aapt resource value: 0x7f0d00a7
+            public const int author_moto_text_view = 2131558567;
+            
+            // aapt resource value: 0x7f0d00a8
+            public const int author_title_text_view = 2131558568;
+            
+            // aapt resource value: 0x7f0d00a9
+            public const int contact_me_text_view = 2131558569;
+            
+            // aapt resource value: 0x7f0d00aa
+            public const int powered_by_zallatix_text_view = 2131558570;
             
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2437,6 +2488,30 @@ namespace Zallatix.Mobile.XamarinAndroid {
             
             // aapt resource value: 0x7f07002c
             public const int wallet_buy_button_place_holder = 2131165228;
+            
+            // aapt resource value: 0x7f070070
+            public const int advert_email = 2131165296;
+            
+            // aapt resource value: 0x7f070071
+            public const int apiKey = 2131165297;
+            
+            // aapt resource value: 0x7f070072
+            public const int blog = 2131165298;
+            
+            // aapt resource value: 0x7f070073
+            public const int channelId = 2131165299;
+            
+            // aapt resource value: 0x7f070074
+            public const int fullNameBlog = 2131165300;
+            
+            // aapt resource value: 0x7f070075
+            public const int itemHome = 2131165301;
+            
+            // aapt resource value: 0x7f070076
+            public const int itemNone = 2131165302;
+            
+            // aapt resource value: 0x7f070077
+            public const int action_refresh_title = 2131165303;
             
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -10,8 +10,8 @@ using Android.Content.PM;
 
 using Google.Analytics.Tracking;
 
-using Zallatix.Mobile.Core.DataHelper;
-using Zallatix.Mobile.Core.CoreSettings;
+using Zallatix.Mobile.XamarinAndroid.Helpers;
+using static Zallatix.Mobile.Core.CoreSettings;
 
 namespace Zallatix.Mobile.XamarinAndroid
 {
@@ -31,11 +31,11 @@ namespace Zallatix.Mobile.XamarinAndroid
 			base.OnCreate (bundle);
 
 			ActionBar.SetDisplayHomeAsUpEnabled (true);
-			SetContentView (Resource.Layout.activity_settings);
+			SetContentView (Resource.Layout.activity_SettingsActivity);
 
 			// Replace rather than add, so each OnCreate, including recreation after rotation,
 			// leaves one fragment in the container.
-			FragmentManager.BeginTransaction ().Replace (Resource.Id.frame_preferences_container, 
+			FragmentManager.BeginTransaction ().Replace (Resource.Id.settings_activity_frame, 
 				new SettingsPreferenceFragment ()).Commit ();
 		}
 

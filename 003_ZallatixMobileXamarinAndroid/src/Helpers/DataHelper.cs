@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.App;
 using Zallatix.Mobile.Core;
 using Zallatix.Mobile.Core.Api;
-using Zallatix.Mobile.Core.Api.Interfaces;
 using Zallatix.Mobile.Core.Providers;
 using Zallatix.Mobile.Core.Providers.Interfaces;
 using Android.Widget;
@@ -44,7 +43,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		public DataHelper ()
 		{
 			// Must run before GetSections, which lists the keys of the map built here.
-			SetSearchTearms (Application.Context.GetString (Resource.String.blog_name));
+			SetSearchTearms (Application.Context.GetString (Resource.String.blogName));
 			this.Sections = new List<String> ();
 			Sections.AddRange(GetSections ());
 			// Large or extra-large screens get the bigger first page.
