@@ -166,19 +166,13 @@ namespace Android.App
 			loop.Touch();
 		}
 
-		/// <summary>Waits until nothing is queued or in flight and nothing was posted or run for a short while.</summary>
+		/// <summary>Waits until nothing is queued or in flight and nothing was posted for a short while.</summary>
 		internal bool WaitIdle()
 		{
 			if (loop.IsUiThread)
 				throw new InvalidOperationException("WaitIdle cannot run on the UI thread.");
 			var clock = Stopwatch.StartNew();
-			var completed = ThreadPool.CompletedWorkItemCount;
 			while (clock.ElapsedMilliseconds < IdleLimitMillis) {
-				// Background work that is not HTTP (cache queries, async continuations) counts too.
-				if (ThreadPool.PendingWorkItemCount > 0 || ThreadPool.CompletedWorkItemCount != completed) {
-					completed = ThreadPool.CompletedWorkItemCount;
-					loop.Touch();
-				}
 				if (loop.Pending == 0 && Volatile.Read(ref workInFlight) == 0 && loop.MillisecondsSinceLastTick >= QuietMillis)
 					return true;
 				Thread.Sleep(15);

@@ -8,7 +8,9 @@ namespace Android.App
 {
 	/// <summary>
 	/// Runs posted work one item at a time on its own thread. Pending counts posted and delayed work that has
-	/// not run yet; LastTick is when anything was last posted or finished, so a caller can wait for quiet.
+	/// not run yet, and the async void methods started on this thread that have not finished (they tell their
+	/// context through OperationStarted and OperationCompleted); LastTick is when anything was last posted or
+	/// finished, so a caller can wait for quiet.
 	/// </summary>
 	sealed class UiLoop : SynchronizationContext, IDisposable
 	{
@@ -96,6 +98,18 @@ namespace Android.App
 		public override void Send(SendOrPostCallback d, object state)
 		{
 			Invoke<object>(() => { d(state); return null; });
+		}
+
+		public override void OperationStarted()
+		{
+			Interlocked.Increment(ref pending);
+			Touch();
+		}
+
+		public override void OperationCompleted()
+		{
+			Interlocked.Decrement(ref pending);
+			Touch();
 		}
 
 		public override SynchronizationContext CreateCopy()
