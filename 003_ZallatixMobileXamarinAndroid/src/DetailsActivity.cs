@@ -45,6 +45,7 @@ namespace Zallatix.Mobile.XamarinAndroid
         private LinearLayout detailsActivityFooter;
 
         private View headerArticleAlert;
+        private EventHandler alertClickHandler;
         /// <summary>
         /// Looked up lazily on first use and cached, so the view is found only once per activity
         /// instance.
@@ -410,8 +411,8 @@ namespace Zallatix.Mobile.XamarinAndroid
         }
 
         /// <summary>
-        /// The view holder is created once and kept in the view's Tag. A new Click handler is added
-        /// on every alert change, so earlier handlers stay attached.
+        /// The view holder is created once and kept in the view's Tag. Each alert change replaces
+        /// the Click handler, so a tap opens the current alert's article once.
         /// </summary>
         private void HandleAlertChanged(object sender, AlertChangedEventArgs args)
         {
@@ -434,7 +435,8 @@ namespace Zallatix.Mobile.XamarinAndroid
                     alertViewHolder.SetBackgroundColor();
                     alertViewHolder.RemovePaddings();
 
-                    alertViewHolder.item.Click += (bSender, e) =>
+                    alertViewHolder.item.Click -= this.alertClickHandler;
+                    this.alertClickHandler = (bSender, e) =>
                     {
                         var intent = new Intent(this, typeof(DetailsActivity));
                         intent.PutExtra("ArticleId", args.Alert.Article.ArticleId);
@@ -442,6 +444,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
                         ZallatixApplication.SendEvent("Alert", args.Alert.Article.Permalink, ZallatixApplication.VersionName);
                     };
+                    alertViewHolder.item.Click += this.alertClickHandler;
                 }
             });
         }

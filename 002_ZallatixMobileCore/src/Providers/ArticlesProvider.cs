@@ -127,9 +127,12 @@ namespace Zallatix.Mobile.Core.Providers
 			}
 		}
 
-		public async void MarkAllUnreadArticlesAsRead()
+		/// <summary>
+		/// Done when it returns, so a list reloaded right after shows no unread article.
+		/// </summary>
+		public void MarkAllUnreadArticlesAsRead()
 		{
-			var articles = await cacheProvider.QueryArticles(a => !a.IsRead).ConfigureAwait(false);
+			var articles = cacheProvider.QueryArticles(a => !a.IsRead).Result;
 			foreach (var article in articles)
 			{
 				article.IsRead = true;
