@@ -6,11 +6,10 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 
-using Google.Analytics.Tracking;
-
 using Zallatix.Mobile.Core;
 using Zallatix.Mobile.Core.Api;
 using Zallatix.Mobile.Core.Providers;
+using Zallatix.Mobile.Core.XamarinAndroid.Activities;
 
 namespace Zallatix.Mobile.XamarinAndroid
 {
@@ -19,7 +18,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 	/// the last update.
 	/// </summary>
 	[Activity (Label = "Debug info", Theme = "@style/Theme.Zallatix.Light")]
-	public class DebugActivity : Activity
+	public class DebugActivity : CoreFragmentActivity
 	{
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -35,20 +34,6 @@ namespace Zallatix.Mobile.XamarinAndroid
 			debugTextView.Text = this.GetDebugText ();
 
 			ZallatixApplication.SendEvent ("Zallatix", "Debug", ZallatixApplication.VersionName);
-		}
-
-		protected override void OnStart ()
-		{
-			base.OnStart ();
-			var instance = EasyTracker.GetInstance (this);
-			instance.ActivityStart (this);
-		}
-
-		protected override void OnStop ()
-		{
-			base.OnStop ();
-			var instance = EasyTracker.GetInstance (this);
-			instance.ActivityStop (this);
 		}
 
 		private string GetDebugText ()
