@@ -117,9 +117,12 @@ namespace Zallatix.Mobile.Core.Providers
 			return cacheProvider.CountArticles(a => !a.IsRead);
 		}
 
-		public async void MarkAsRead(string articleId)
+		/// <summary>
+		/// Done when it returns, so an alert looked up right after no longer offers this article.
+		/// </summary>
+		public void MarkAsRead(string articleId)
 		{
-			var article = await cacheProvider.GetArticle(articleId).ConfigureAwait(false);
+			var article = cacheProvider.GetArticle(articleId).Result;
 			if (article != null && !article.IsRead)
 			{
 				article.IsRead = true;
