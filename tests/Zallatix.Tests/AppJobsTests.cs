@@ -204,6 +204,8 @@ namespace Zallatix.Tests
 				screen = app.Screen("DetailsActivity: \"" + Application.Context.GetString(Resource.String.itemNone) + "\"");
 				Assert.Contains("@titleTextView \"" + WebUtility.HtmlDecode((string)alerted["Title"]) + "\"", screen);
 				Assert.True((await Cached((string)alerted["ArticleId"], a => a.IsRead)).IsRead);
+				// Read now, it is no longer the alert: the header offers another article, or is gone.
+				Assert.DoesNotMatch("FrameLayout @details_activity_header_article_alert\n.*\n.*\n *TextView @titleTextView \"" + Regex.Escape(WebUtility.HtmlDecode((string)alerted["Title"])) + "\"", screen);
 				// One tap opens it once, so back returns to the pager it was tapped on.
 				app.Tap("back");
 				screen = app.Tap("screen");
