@@ -57,7 +57,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 		}
 
 		/// <summary>
-		/// Every id must exist in activity_about, or the matching lookup returns null and this
+		/// Every id must exist in activity_AboutActivity, or the matching lookup returns null and this
 		/// method throws.
 		/// </summary>
 		void ChangeTextFonts()

@@ -15,7 +15,6 @@ namespace Zallatix.Mobile.XamarinAndroid
 	/// </summary>
 	public class ArticleFeaturedViewHolder : Java.Lang.Object
 	{
-		public LinearLayout item;
 		public ImageView cover;
 		public TextView title;
 		public TextView author;
@@ -23,7 +22,6 @@ namespace Zallatix.Mobile.XamarinAndroid
 
 		public void Initialize (View view)
 		{
-			this.item = view.FindViewById<LinearLayout> (Resource.Id.layoutFeaturedArticle);
 			this.cover = view.FindViewById<ImageView> (Resource.Id.imgCoverFeaturedArticle);
 			this.title = view.FindViewById<TextView> (Resource.Id.txtTitleFeaturedArticle);
 			this.author = view.FindViewById<TextView> (Resource.Id.txtAuthorFeaturedArticle);

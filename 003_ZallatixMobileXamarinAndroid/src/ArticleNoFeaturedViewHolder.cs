@@ -16,7 +16,6 @@ namespace Zallatix.Mobile.XamarinAndroid
 	/// </summary>
 	public class ArticleNoFeaturedViewHolder : Java.Lang.Object
 	{
-		public LinearLayout item;
 		public ImageView cover;
 		public TextView title;
 		public TextView author;
@@ -24,7 +23,6 @@ namespace Zallatix.Mobile.XamarinAndroid
 
 		public void Initialize (View view)
 		{
-			this.item = view.FindViewById<LinearLayout> (Resource.Id.layoutNotFeaturedArticle);
 			this.cover = view.FindViewById<ImageView> (Resource.Id.imgCoverNotFeaturedArticle);
 			this.title = view.FindViewById<TextView> (Resource.Id.txtTitleNotFeaturedArticle);
 			this.author = view.FindViewById<TextView> (Resource.Id.txtAuthorNotFeaturedArticle);

@@ -15,14 +15,12 @@ namespace Zallatix.Mobile.XamarinAndroid
 	/// </summary>
 	public class VideoViewHolder : Java.Lang.Object
 	{
-		public LinearLayout item;
 		public ImageView cover;
 		public TextView title;
 		public TextView date;
 
 		public void Initialize (View view)
 		{
-			this.item = view.FindViewById<LinearLayout> (Resource.Id.layoutVideo);
 			this.cover = view.FindViewById<ImageView> (Resource.Id.imgCoverVideo);
 			this.title = view.FindViewById<TextView> (Resource.Id.txtTitleVideo);
 			this.date = view.FindViewById<TextView> (Resource.Id.txtDateVideo);
