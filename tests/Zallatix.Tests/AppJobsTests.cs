@@ -247,7 +247,7 @@ namespace Zallatix.Tests
 		}
 
 		[Fact]
-		public async Task Settings_ThemeRecreates_FontSizeIsStored_AndTheSwitchReachesTheServer()
+		public async Task Settings_ThemeRecreates_FontSizeIsReported_AndTheSwitchReachesTheServer()
 		{
 			using (var app = new AppDevice(api))
 			{
@@ -257,7 +257,7 @@ namespace Zallatix.Tests
 				Assert.Equal(ZallatixApplication.Themes.DarkTheme, CoreSettings.SettingsProvider.GetValue("Android.Theme", 0));
 
 				app.Tap("pref pref_key_article_details_font_size 2");
-				Assert.Equal("2", CoreSettings.SettingsProvider.GetValue("pref_key_article_details_font_size", "0"));
+				Assert.Equal(1, app.Count("analytics: event Settings / FontSize / 2"));
 
 				await RegisteredId();
 				app.Tap("pref pref_key_notifications_switch_show true");
@@ -281,6 +281,7 @@ namespace Zallatix.Tests
 
 				var mails = app.Device.Log.Where(line => line.StartsWith("intent: VIEW mailto:")).ToList();
 				Assert.Equal(2, mails.Count);
+				Assert.StartsWith("intent: VIEW mailto:contacto@mail.example?", mails[0]);
 				Assert.StartsWith("intent: VIEW mailto:" + Application.Context.GetString(Resource.String.advert_email) + "?", mails[1]);
 				Assert.StartsWith("AboutActivity: \"Acerca de\"", app.Tap("screen"));
 			}

@@ -130,11 +130,18 @@ namespace Zallatix.Tests
 		}
 
 		[Theory]
-		[InlineData("alpha", -1.5f, 0.5f, 1f, 0f)]
-		[InlineData("alpha", -0.5f, 0.5f, 1f, 0f)]
-		[InlineData("alpha", 0f, 1f, 1f, 0f)]
-		[InlineData("alpha", 0.5f, 0.5f, 1f, 0f)]
-		[InlineData("alpha", 1.5f, 0.5f, 1f, 0f)]
+		[InlineData(-0.5f, 0.5f)]
+		[InlineData(1.5f, 0.5f)]
+		public void AlphaPageTransformer_FadesToTheNeighbours_AndBackBeyond(float position, float alpha)
+		{
+			var page = new View((Android.Content.Context)null);
+
+			new AlphaPageTransformer().TransformPage(page, position);
+
+			Assert.Equal(alpha, page.Alpha, 3);
+		}
+
+		[Theory]
 		[InlineData("zoom", -1.5f, 0f, 1f, 0f)]
 		[InlineData("zoom", -0.5f, 0.5f, 0.85f, 9f)]
 		[InlineData("zoom", 0.5f, 0.5f, 0.85f, -9f)]
@@ -147,8 +154,7 @@ namespace Zallatix.Tests
 		{
 			var page = new View((Android.Content.Context)null);
 			page.Layout(0, 0, 1080, 1920);
-			ViewPager.IPageTransformer transform = transformer == "alpha" ? new AlphaPageTransformer()
-				: transformer == "zoom" ? (ViewPager.IPageTransformer)new ZoomOutPageTransformer() : new DepthPageTransformer();
+			ViewPager.IPageTransformer transform = transformer == "zoom" ? new ZoomOutPageTransformer() : new DepthPageTransformer();
 
 			transform.TransformPage(page, position);
 

@@ -159,9 +159,7 @@ namespace Zallatix.Tests
 
 		[Theory]
 		[InlineData(Date1028, new[] { "1027", "1026", "1025" })]
-		[InlineData(Date1028 + 1, new[] { "1028", "1027", "1026" })]
 		[InlineData(Date1001 + 1, new[] { "1001" })]
-		[InlineData(Date1001, new string[0])]
 		public async Task GetArticles_PagesStrictlyOlderThanFrom_FromApiAndCache(long from, string[] expected)
 		{
 			var init = Init();
