@@ -64,6 +64,24 @@ namespace Zallatix.Tests
 		}
 
 		[Fact]
+		public async Task Start_WhenRegistrationFails_StoresNoId_SoTheNextStartRegisters()
+		{
+			var init = TestCore.Init(api.BaseUrl);
+			// The server answers 404 at once.
+			CoreSettings.ApiServer = api.BaseUrl + "/gone";
+			var failed = Start(init);
+			await Task.Delay(1000);
+
+			Assert.Equal(-1L, failed.InstallationId);
+			Assert.Equal(-1L, init.Settings.GetValue("InstallationId", -1L));
+
+			CoreSettings.ApiServer = api.BaseUrl;
+			var again = new InstallationProvider("Android");
+			again.Start();
+			Assert.True(await RegisteredId(again) > 0);
+		}
+
+		[Fact]
 		public void Start_AdoptsTheLegacyId_WithoutRegistering()
 		{
 			var init = TestCore.Init(api.BaseUrl);

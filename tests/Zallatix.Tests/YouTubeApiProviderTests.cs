@@ -100,6 +100,15 @@ namespace Zallatix.Tests
 			Assert.Equal(fromCache.Select(v => v.VideoId), fromServer.Select(v => v.VideoId));
 			// Waits for the background caching of everything older than the shown video.
 			await Cached(provider, channelCount - 4);
+
+			// An empty cache has no video at or before "from": the server gives the page all the same.
+			TestCore.Init(api.BaseUrl);
+			provider = new YouTubeApiProvider();
+
+			var fromEmptyCache = await Load(provider, 5, from);
+
+			Assert.Equal(fromCache.Select(v => v.VideoId), fromEmptyCache.Select(v => v.VideoId));
+			await Cached(provider, channelCount - 5);
 		}
 	}
 }

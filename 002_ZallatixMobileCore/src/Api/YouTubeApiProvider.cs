@@ -29,15 +29,15 @@ namespace Zallatix.Mobile.Core.Api
 				// "from", can be dropped and a full page of max remains.
 				var videos = await cacheProvider.QueryVideos(video => video.Date <= from.Value, max + 1).ConfigureAwait(false);
 				// A short page means the cache has run out, so older videos are fetched online,
-				// starting from the oldest cached one.
+				// starting from the newest match, or from "from" itself when the cache holds none.
 				if (videos.Count == max + 1)
 				{
 					callback(videos.Skip(1).ToList(), false);
 				}
-				else if (videos.Count > 0)
+				else
 				{
-					var lastVideo = videos[0];
-					var updatedVideos = await GetVideosFromApi(max, lastVideo.Date).ConfigureAwait(false);
+					var lastDate = videos.Count > 0 ? videos[0].Date : from.Value;
+					var updatedVideos = await GetVideosFromApi(max, lastDate).ConfigureAwait(false);
 					callback(updatedVideos, false);
 				}
 			}

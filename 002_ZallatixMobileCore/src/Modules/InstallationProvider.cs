@@ -163,8 +163,12 @@ namespace Zallatix.Mobile.Core.Modules
             var api = new InstallationApiProvider();
             var installationId = await api.PostRegisterInstallation(this.Platform, this.WPChannelUri, this.RegistrationId, this.PackageName);
 
-            CoreSettings.SettingsProvider.SaveValue("InstallationId", installationId);
-            this.InstallationId = installationId;
+            // A failed request answers 0; the id then stays unset, so the next start registers again.
+            if (installationId > 0)
+            {
+                CoreSettings.SettingsProvider.SaveValue("InstallationId", installationId);
+                this.InstallationId = installationId;
+            }
 
             this.isUpdating = false;
             this.isRegistering = false;

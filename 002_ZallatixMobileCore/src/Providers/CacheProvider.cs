@@ -385,12 +385,13 @@ namespace Zallatix.Mobile.Core.Providers
 		}
 
 		/// <summary>
-		/// Unlike every other member, this method never takes the shared lock, so it can open a
-		/// connection while another caller holds the lock and writes to the same file.
+		/// Like every other member, this method takes the shared lock, so it never reads while
+		/// another caller writes to the same file.
 		/// </summary>
 		public List<Article> GetArticles(byte max = 10)
 		{
 			List<Article> resultList;
+			lock (locker)
 			using (var conn = GetNewConnection())
 			{
 				try
