@@ -469,7 +469,7 @@ namespace Zallatix.Mobile.XamarinAndroid
                 {
                     if (articleDetails == null || (articleDetails != null && articleDetails.Content == null))
                     {
-                        HeaderNetworkAlert.Visibility = ViewStates.Visible;
+                        this.RunOnUiThread(() => HeaderNetworkAlert.Visibility = ViewStates.Visible);
                     }
                     else {
                         articlesProvider.MarkAsRead(article.ArticleId);
@@ -528,6 +528,7 @@ namespace Zallatix.Mobile.XamarinAndroid
                 if (this.detailsActivityFooter.ChildCount > 0)
                 {
                     this.detailsActivityFooter.RemoveView(this.adView);
+                    this.adView.Destroy();
                 }
             }
             var manager = (TelephonyManager)BaseContext.GetSystemService(Context.TelephonyService);

@@ -30,8 +30,8 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		private readonly byte ShortPageSize = 12;
 		private readonly byte LargePageSize = 24;
 		/// <summary>
-		/// Only the first page uses this size; later pages and the end-of-list test use pageSize
-		/// (12), so on a large screen a first load of 24 is compared against 12.
+		/// Only the first page uses this size, and its end-of-list test compares against it; later
+		/// pages use pageSize (12).
 		/// </summary>
 		public byte InitialPageSize {
 			get {
@@ -396,7 +396,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 					if (isNetworkConnected) {
 						// End is reached only when the provider stops continuing and the page came
 						// back short, e.g. 7 of 12.
-						isEndOfList = !continuesLoading && (articles.Count < this.pageSize); 
+						isEndOfList = !continuesLoading && (articles.Count < this.InitialPageSize); 
 						// A null page means no network; the list is then left as it was.
 						items.Clear ();
 						items.AddRange (articles);
@@ -464,7 +464,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 				}
 				List<CoreEntity> items = this.listsOfEntites ["video"];
 				if (isNetworkConnected) {
-					isEndOfList = !continuesLoading && (videos.Count < this.pageSize);
+					isEndOfList = !continuesLoading && (videos.Count < this.InitialPageSize);
 					items.Clear();
 					items.AddRange (videos);
 					SetStartListSeparator (hashCode);

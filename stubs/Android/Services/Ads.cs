@@ -77,6 +77,11 @@ namespace Android.Gms.Ads
 			Device.Require().Post(() => listener?.OnAdFailedToLoad(AdRequest.ErrorCodeNoFill));
 		}
 
+		/// <summary>Releases the banner; the stand-in holds nothing to release.</summary>
+		public void Destroy()
+		{
+		}
+
 		internal override void DumpDetails(StringBuilder line)
 		{
 			line.Append(" (no ad)");
