@@ -70,9 +70,7 @@ namespace Zallatix.Mobile.Core
 		{ 
 			get 
 			{
-				var value = SettingsProvider.GetValue(CoreSettingsKeys.LastYouTubeUpdate, 0L);
-
-				return value.ToDateTime();
+				return SettingsProvider.GetValue(CoreSettingsKeys.LastYouTubeUpdate, 0L).ToDateTime();
 			}
 			set
 			{
@@ -84,9 +82,7 @@ namespace Zallatix.Mobile.Core
 		{ 
 			get 
 			{
-				var value = SettingsProvider.GetValue(CoreSettingsKeys.LastUpdate, 0L);
-
-				return value.ToDateTime();
+				return SettingsProvider.GetValue(CoreSettingsKeys.LastUpdate, 0L).ToDateTime();
 			}
 			set
 			{

@@ -68,8 +68,7 @@ namespace Zallatix.Mobile.Core.Api
 
 		private async Task<List<Video>> GetVideosFromCache(byte max, long? from)
 		{
-			var videos = await cacheProvider.GetVideos(max, from).ConfigureAwait(false);
-			return videos;
+			return await cacheProvider.GetVideos(max, from).ConfigureAwait(false);
 		}
 
 		private async Task<List<Video>> GetVideosFromApi(byte max, long? from = null)
@@ -86,11 +85,11 @@ namespace Zallatix.Mobile.Core.Api
 			{
 				// Steps back a minute from the timestamp so the service returns videos published
 				// before it; the trailing character is then forced to 'Z'.
-				var dateTime = from.Value.ToDateTime().AddMinutes(-1).ToString("yyyy-MM-dd'T'HH:mm:ss.fffK", DateTimeFormatInfo.InvariantInfo);
-				var timestampArray = dateTime.ToCharArray();
-				timestampArray[timestampArray.Length - 1] = 'Z';
-				dateTime = String.Concat(timestampArray);
-				queryParams.Add("publishedBefore", dateTime);
+				var publishedBefore = from.Value.ToDateTime().AddMinutes(-1).ToString("yyyy-MM-dd'T'HH:mm:ss.fffK", DateTimeFormatInfo.InvariantInfo);
+				var publishedBeforeChars = publishedBefore.ToCharArray();
+				publishedBeforeChars[publishedBeforeChars.Length - 1] = 'Z';
+				publishedBefore = String.Concat(publishedBeforeChars);
+				queryParams.Add("publishedBefore", publishedBefore);
 			}
 			var queryString = String.Join("&", queryParams.Select(pair => String.Format("{0}={1}", pair.Key, pair.Value)).ToArray());
 			var url = $"{CoreSettings.YouTubeApiServer}/youtube/v3/search?{queryString}";
@@ -128,8 +127,7 @@ namespace Zallatix.Mobile.Core.Api
 				// refresh window unchanged.
 				CoreSettings.LastYouTubeUpdate = DateTime.Now;
 			}
-			var videosTake = videos.Take(max).ToList();
-			return videosTake;
+			return videos.Take(max).ToList();
 		}
 	}
 }

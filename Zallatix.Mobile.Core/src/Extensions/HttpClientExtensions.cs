@@ -16,9 +16,7 @@ namespace Zallatix.Mobile.Core.Extensions
 			try
 			{
 				var response = await http.GetStringAsync(requestUri).ConfigureAwait(false);
-				var result = CoreSettings.JsonDeserializer.Deserialize<T>(response);
-
-				return result;
+				return CoreSettings.JsonDeserializer.Deserialize<T>(response);
 			}
 			catch (Exception)
 			{
@@ -37,9 +35,7 @@ namespace Zallatix.Mobile.Core.Extensions
 				// Without ConfigureAwait(false), this resumes on the caller's context.
 				var response = await http.PostAsync (new Uri (requestUri), content);
 				var responseString = await response.Content.ReadAsStringAsync ();
-				var result = CoreSettings.JsonDeserializer.Deserialize<T> (responseString);
-
-				return result;
+				return CoreSettings.JsonDeserializer.Deserialize<T> (responseString);
 			}
 			catch (Exception)
 			{

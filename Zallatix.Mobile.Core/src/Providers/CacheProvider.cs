@@ -89,14 +89,13 @@ namespace Zallatix.Mobile.Core.Providers
 							// The article row is inserted before tags and categories, so a failure
 							// in the loops below leaves an article with only part of its
 							// relations.
-							int insertResult = conn.Insert(article);
-							if (insertResult == 1)
+							if (conn.Insert(article) == 1)
 							{
-								foreach (var t in article.Tags)
+								foreach (var tag in article.Tags)
 								{
-									if (conn.Find<Tag>(t.TagId) == null)
+									if (conn.Find<Tag>(tag.TagId) == null)
 									{
-										conn.Insert(t);
+										conn.Insert(tag);
 									}
 
 									// A relation row is inserted for every tag in the list, so a
@@ -104,21 +103,21 @@ namespace Zallatix.Mobile.Core.Providers
 									// and appears twice when the article is rebuilt.
 									conn.Insert(new TagArticle()
 									{
-										TagId = t.TagId,
+										TagId = tag.TagId,
 										ArticleId = article.ArticleId
 									});
 								}
 
-								foreach (var t in article.Categories)
+								foreach (var category in article.Categories)
 								{
-									if (conn.Find<Category>(t.CategoryId) == null)
+									if (conn.Find<Category>(category.CategoryId) == null)
 									{
-										conn.Insert(t);
+										conn.Insert(category);
 									}
 
 									conn.Insert(new CategoryArticle()
 									{
-										CategoryId = t.CategoryId,
+										CategoryId = category.CategoryId,
 										ArticleId = article.ArticleId
 									});
 								}
@@ -274,8 +273,7 @@ namespace Zallatix.Mobile.Core.Providers
 					{
 						try
 						{
-							var video = conn.Find<Video>(videoId);
-							return video;
+							return conn.Find<Video>(videoId);
 						}
 						finally
 						{
@@ -303,11 +301,11 @@ namespace Zallatix.Mobile.Core.Providers
 								article.Tags = new List<Tag>();
 								if (tagArticles.Count > 0)
 								{
-									foreach (var td in tagArticles)
+									foreach (var tagArticle in tagArticles)
 									{
 										// Find returns null for a tag id with no Tag row, so the
 										// list can hold null entries.
-										article.Tags.Add(conn.Find<Tag>(td.TagId));
+										article.Tags.Add(conn.Find<Tag>(tagArticle.TagId));
 									}
 								}
 
@@ -316,9 +314,9 @@ namespace Zallatix.Mobile.Core.Providers
 								{
 									if (categoryArticles.Count > 0)
 									{
-										foreach (var cd in categoryArticles)
+										foreach (var categoryArticle in categoryArticles)
 										{
-											article.Categories.Add(conn.Find<Category>(cd.CategoryId));
+											article.Categories.Add(conn.Find<Category>(categoryArticle.CategoryId));
 										}
 									}
 								}
@@ -336,10 +334,10 @@ namespace Zallatix.Mobile.Core.Providers
 			});
 		}
 
-		public async Task<List<Article>> GetArticlesAsync(string[] articlesIds)
+		public async Task<List<Article>> GetArticlesAsync(string[] articleIds)
 		{
 			var articles = new List<Article>();
-			foreach (var articleId in articlesIds)
+			foreach (var articleId in articleIds)
 			{
 				// Articles are loaded one at a time in input order; an id with no row adds a null
 				// entry rather than being skipped.
@@ -407,9 +405,9 @@ namespace Zallatix.Mobile.Core.Providers
 						{
 							if (tagArticles.Count > 0)
 							{
-								foreach (var td in tagArticles)
+								foreach (var tagArticle in tagArticles)
 								{
-									item.Tags.Add(conn.Find<Tag>(td.TagId));
+									item.Tags.Add(conn.Find<Tag>(tagArticle.TagId));
 								}
 							}
 
@@ -417,9 +415,9 @@ namespace Zallatix.Mobile.Core.Providers
 							item.Categories = new List<Category>();
 							if (categoryArticles.Count > 0)
 							{
-								foreach (var cd in categoryArticles)
+								foreach (var categoryArticle in categoryArticles)
 								{
-									item.Categories.Add(conn.Find<Category>(cd.CategoryId));
+									item.Categories.Add(conn.Find<Category>(categoryArticle.CategoryId));
 								}
 							}
 
@@ -581,7 +579,7 @@ namespace Zallatix.Mobile.Core.Providers
 
 		public async Task<List<Article>> GetArticlesAsync(byte max = 10, long? from = null)
 		{
-			string[] secondaryIds = null;
+			string[] articleIds = null;
 			lock (locker)
 			{
 				using (var conn = GetNewConnection())
@@ -597,8 +595,7 @@ namespace Zallatix.Mobile.Core.Providers
 						// Only ids are collected under the lock; the full articles with tags,
 						// categories and author are rebuilt afterwards by a separate locked call
 						// per id.
-						var results = table.OrderByDescending(a => a.Date).Take(max).ToList().Select(a => a.ArticleId).ToArray();
-						secondaryIds = results;
+						articleIds = table.OrderByDescending(a => a.Date).Take(max).ToList().Select(a => a.ArticleId).ToArray();
 					}
 					finally
 					{
@@ -607,7 +604,7 @@ namespace Zallatix.Mobile.Core.Providers
 				}
 			}
 
-			return await GetArticlesAsync(secondaryIds).ConfigureAwait(false);
+			return await GetArticlesAsync(articleIds).ConfigureAwait(false);
 		}
 
 		public Task<List<Video>> QueryVideos(Func<Video, bool> predicate, int? max = null)
@@ -668,7 +665,7 @@ namespace Zallatix.Mobile.Core.Providers
 		/// </summary>
 		public async Task<List<Article>> QueryArticles(Func<Article, bool> predicate, int? max = null)
 		{
-			string[] secondaryIds = null;
+			string[] articleIds = null;
 			lock (locker)
 			{
 				using (var conn = GetNewConnection())
@@ -683,7 +680,7 @@ namespace Zallatix.Mobile.Core.Providers
 						{
 							resultList = resultList.Take(max.Value);
 						}
-						secondaryIds = resultList.Select(a => a.ArticleId).ToArray();
+						articleIds = resultList.Select(a => a.ArticleId).ToArray();
 					}
 					finally
 					{
@@ -693,7 +690,7 @@ namespace Zallatix.Mobile.Core.Providers
 			}
 
 			// The result keeps the date-descending order of the ids collected above.
-			return await GetArticlesAsync(secondaryIds).ConfigureAwait(false);
+			return await GetArticlesAsync(articleIds).ConfigureAwait(false);
 		}
 
 		public bool UpdateArticle(Article cachedArticle)
@@ -708,8 +705,7 @@ namespace Zallatix.Mobile.Core.Providers
 						{
 							// Update writes every mapped column of the passed object; it returns
 							// false when no row with that key exists or when the argument is null.
-							var result = conn.Update(cachedArticle);
-							return result == 1;
+							return conn.Update(cachedArticle) == 1;
 						}
 						finally
 						{
@@ -723,22 +719,19 @@ namespace Zallatix.Mobile.Core.Providers
 
 		TableQuery<Article> GetArticlesTable(SQLiteConnection sqlConnection)
 		{
-			var table = sqlConnection.Table<Article>();
-			return table;
+			return sqlConnection.Table<Article>();
 		}
 
 		TableQuery<Video> GetVideosTable(SQLiteConnection sqlConnection)
 		{
-			var table = sqlConnection.Table<Video>();
-			return table;
+			return sqlConnection.Table<Video>();
 		}
 
 		SQLiteConnection GetNewConnection()
 		{
 			// A fresh connection is opened on every call and closed by the caller, so no
 			// connection is shared across threads.
-			var conn = new SQLiteConnection(CoreSettings.SQLitePlatform, CoreSettings.CacheFileName);
-			return conn;
+			return new SQLiteConnection(CoreSettings.SQLitePlatform, CoreSettings.CacheFileName);
 		}
 	}
 }

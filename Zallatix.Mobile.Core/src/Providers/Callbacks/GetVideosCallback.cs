@@ -5,5 +5,5 @@ namespace Zallatix.Mobile.Core.Providers.Callbacks
     /// <summary>
     /// continuesLoading tells whether more video batches will follow this list.
     /// </summary>
-    public delegate void GetVideosCallback(List<Video> articles, bool continuesLoading);
+    public delegate void GetVideosCallback(List<Video> videos, bool continuesLoading);
 }
