@@ -334,10 +334,10 @@ namespace Zallatix.Mobile.Core.Providers
 			});
 		}
 
-		public async Task<List<Article>> GetArticlesAsync(string[] articleIds)
+		public async Task<List<Article>> GetArticlesAsync(string[] articlesIds)
 		{
 			var articles = new List<Article>();
-			foreach (var articleId in articleIds)
+			foreach (var articleId in articlesIds)
 			{
 				// Articles are loaded one at a time in input order; an id with no row adds a null
 				// entry rather than being skipped.
