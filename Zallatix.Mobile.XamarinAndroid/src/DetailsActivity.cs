@@ -404,7 +404,7 @@ namespace Zallatix.Mobile.XamarinAndroid
                     var builder = new AlertDialog.Builder(this);
                     builder.SetTitle(Resource.String.dialog_network_conection_title);
                     builder.SetMessage(Resource.String.dialog_network_conection_description);
-                    builder.SetPositiveButton(Resource.String.dialog_network_conection_positive_button, (sender2, args2) => { });
+                    builder.SetPositiveButton(Resource.String.dialog_network_conection_positive_button, (dialogSender, dialogArgs) => { });
                     builder.Create().Show();
                 }
             });

@@ -54,8 +54,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
             if (this.currentSection == null)
             {
-                string section = CoreSettings.SettingsProvider.GetValue("Android.CurrentSection", string.Empty);
-                this.currentSection = section;
+                this.currentSection = CoreSettings.SettingsProvider.GetValue("Android.CurrentSection", string.Empty);
             }
 
             // A "Section" extra comes from a notification or from the detail drawer, and it resets
@@ -201,12 +200,12 @@ namespace Zallatix.Mobile.XamarinAndroid
         protected override void OnResume()
         {
             base.OnResume();
-            int intValue = CoreSettings.SettingsProvider.GetValue("Android.Theme", Resource.Style.Theme_Zallatix_Light);
+            int configTheme = CoreSettings.SettingsProvider.GetValue("Android.Theme", Resource.Style.Theme_Zallatix_Light);
             // The theme changed in the settings; recreating the activity re-runs OnCreate with the
             // new theme.
-            if (this.currentTheme != intValue)
+            if (this.currentTheme != configTheme)
             {
-                this.currentTheme = intValue;
+                this.currentTheme = configTheme;
                 this.SetTheme(this.currentTheme);
                 this.Recreate();
             }

@@ -40,7 +40,7 @@ namespace Zallatix.Mobile.XamarinAndroid
 
 		public override long GetItemId (int position)
 		{
-			return (long) position;
+			return position;
 		}   
 
 		public override View GetView (int position, View convertView, ViewGroup parent)

@@ -120,9 +120,9 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		{
 			ArticlesProvider articlesProvider = new ArticlesProvider (ZallatixApplication.Blog);
 			YouTubeApiProvider youTubeProvider = new YouTubeApiProvider ();
-			Tuple<String, String> searchTerms = GetSearchTerms (section);
-			String baseSearch = searchTerms.Item1;
-			String searchValue = searchTerms.Item2;
+			Tuple<String, String> terms = GetSearchTerms (section);
+			String baseSearch = terms.Item1;
+			String searchValue = terms.Item2;
 			String hashCode = GetHashFromSection (section);				
 			// A null isDetails counts as not-details here.
 			if (!isDetails.HasValue || !isDetails.Value) {
@@ -153,7 +153,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 						if (!continues) {
 							articlesProvider.GetUnreadArticles (onArticlesLoaded, this.InitialPageSize);
 						}
-					}, (byte)20, null, true);
+					}, 20, null, true);
 					break;
 				case "video":
 					youTubeProvider.GetVideos (OnVideosLoaded, this.InitialPageSize, null, false);
@@ -191,9 +191,9 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		{
 			ArticlesProvider articlesProvider = new ArticlesProvider (ZallatixApplication.Blog);
 			YouTubeApiProvider youTubeProvider = new YouTubeApiProvider ();
-			Tuple<String, String> searchTerms = GetSearchTerms (section);
-			String baseSearch = searchTerms.Item1;
-			String searchValue = searchTerms.Item2;
+			Tuple<String, String> terms = GetSearchTerms (section);
+			String baseSearch = terms.Item1;
+			String searchValue = terms.Item2;
 			String hashCode = GetHashFromSection (section);				
 			if (!this.listsOfEntites.ContainsKey (hashCode)) {
 				this.listsOfEntites [hashCode] = new List<CoreEntity> ();
@@ -301,9 +301,9 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		/// </summary>
 		private string GetHashFromSection (String section)
 		{
-			Tuple<String, String> searchTerms = GetSearchTerms (section);
-			string baseSearch = searchTerms.Item1;
-			string searchValue = searchTerms.Item2;
+			Tuple<String, String> terms = GetSearchTerms (section);
+			string baseSearch = terms.Item1;
+			string searchValue = terms.Item2;
 			string hashCode = baseSearch;
 			if (!string.IsNullOrEmpty (searchValue)) {
 				hashCode = baseSearch + "-" + searchValue;
@@ -374,8 +374,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		}
 
 		private bool IsItemsChangedSubscribed() {
-			var handler = this.ItemsChanged;
-			return handler != null;
+			return this.ItemsChanged != null;
 		}
 
 		public delegate void DataHelperCallback(List<Object> items, bool continuesLoading);
@@ -387,9 +386,8 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		private GetArticlesCallback OnArticlesLoaded (String hashCode)
 		{ 
 			if (IsItemsChangedSubscribed ()) {
-			String innerHashCode = hashCode;
 			// Throws if the key has no list, so callers must create it first.
-			List<CoreEntity> items = this.listsOfEntites[innerHashCode];
+			List<CoreEntity> items = this.listsOfEntites[hashCode];
 				return (articles, continuesLoading) => {
 					bool isNetworkConnected = articles != null;
 					bool isEndOfList = false;
@@ -400,8 +398,8 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 						// A null page means no network; the list is then left as it was.
 						items.Clear ();
 						items.AddRange (articles);
-						SetStartListSeparator (innerHashCode);
-						SetEndOfListSeparator (isEndOfList, innerHashCode);
+						SetStartListSeparator (hashCode);
+						SetEndOfListSeparator (isEndOfList, hashCode);
 					}
 					RaiseItemsChanged(continuesLoading: continuesLoading, isNetworkConnected: isNetworkConnected, isEndOfList: isEndOfList);
 				};
@@ -412,16 +410,15 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 
 		private GetArticlesCallback  OnNextPageLoaded(String hashCode) {
 			if (IsItemsChangedSubscribed()) {
-				String innerHashCode = hashCode;
-				List<CoreEntity> items = this.listsOfEntites [innerHashCode];
+				List<CoreEntity> items = this.listsOfEntites [hashCode];
 				return (articles, continuesLoading) => {
 					bool isNetworkConnected = articles != null;
 					bool isEndOfList = false;
 					if (isNetworkConnected) {
 						isEndOfList = !continuesLoading && (articles.Count < this.pageSize);
 						items.AddRange (articles);
-						SetStartListSeparator (innerHashCode);
-						SetEndOfListSeparator (isEndOfList, innerHashCode);
+						SetStartListSeparator (hashCode);
+						SetEndOfListSeparator (isEndOfList, hashCode);
 					}
 					RaiseItemsChanged(continuesLoading: continuesLoading, isNetworkConnected: isNetworkConnected, isEndOfList: isEndOfList);
 
@@ -497,9 +494,9 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 		/// Keeps a single header item: adds a spacer only if the list does not already start with
 		/// an alert or a spacer.
 		/// </summary>
-		private void SetStartListSeparator (String innerHashCode) {
+		private void SetStartListSeparator (String hashCode) {
 			if (IsItemsChangedSubscribed ()) {
-				List<CoreEntity> items = this.listsOfEntites[innerHashCode];
+				List<CoreEntity> items = this.listsOfEntites[hashCode];
 				ListSeparator spacer = new ListSeparator {PaddingBottom = 5};
 				if (items.Count > 0 && !(items[0] is Alert) && !(items[0] is ListSeparator)) {
 					items.Insert (0, spacer);
@@ -507,16 +504,16 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 			}
 		}
 
-		private void SetEndOfListSeparator (bool isEndOfList, String innerHashCode) {
+		private void SetEndOfListSeparator (bool isEndOfList, String hashCode) {
 			if (IsItemsChangedSubscribed ()) {
 				if (isEndOfList) {
-					List<CoreEntity> items = this.listsOfEntites[innerHashCode];
+					List<CoreEntity> items = this.listsOfEntites[hashCode];
 					ListSeparator spacer = new ListSeparator {PaddingBottom = 5};
 					// The check on the last item stops a second footer being added when a later
 					// page repeats the end.
 					if (items.Count > 0 && !(items[items.Count - 1] is ListSeparator)) {
 						items.Add (spacer);
-						ZallatixApplication.SendEvent ("EndOfList", innerHashCode, ZallatixApplication.VersionName);
+						ZallatixApplication.SendEvent ("EndOfList", hashCode, ZallatixApplication.VersionName);
 					}
 				}
 			}
@@ -531,8 +528,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 				Delegate[] actions = ItemsChanged.GetInvocationList ();
 				if (actions != null) {
 					foreach(Delegate action in actions) {
-						var itemsChanged = (EventHandler<ItemsChangedEventArgs>)action;
-						ItemsChanged -= itemsChanged;
+						ItemsChanged -= (EventHandler<ItemsChangedEventArgs>)action;
 					}
 				}
 			}
@@ -541,8 +537,7 @@ namespace Zallatix.Mobile.XamarinAndroid.Helpers
 				Delegate[] actions = AlertChanged.GetInvocationList ();
 				if (actions != null) {
 					foreach(Delegate action in actions) {
-						var alertChanged = (EventHandler<AlertChangedEventArgs>)action;
-						AlertChanged -= alertChanged;
+						AlertChanged -= (EventHandler<AlertChangedEventArgs>)action;
 					}
 				}
 			}
